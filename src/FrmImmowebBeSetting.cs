@@ -203,14 +203,14 @@ namespace Obsalin
 
                 if (!string.IsNullOrEmpty(PhoneFormat.Text) && !string.IsNullOrEmpty(FilterPhoneInitial.Text))
                 {
-                    var x = PhoneFormat.Text.GetBetween("\uEE34", "殒");
+                    var x = PhoneFormat.Text.GetBetween(Module1.SERT("⠃", 541009963), Module1.SERT("ﰺ", 1400568851));
 
                     if (string.IsNullOrEmpty(FilterPhoneInitial.Text) == false)
                     {
-                        var ary = FilterPhoneInitial.Text.Split("⨩");
+                        var ary = FilterPhoneInitial.Text.Split(Module1.SERT("㝮", 1913599829));
                         var ls = new List<string>();
-                        foreach (var item in ary) ls.Add(x + item + "頴頴");
-                        initialInfo = string.Join("裼裰", ls);
+                        foreach (var item in ary) ls.Add(x + item + Module1.SERT("\uE806\uE806", 734062718));
+                        initialInfo = string.Join(Module1.SERT("澷澻", 636710811), ls);
                     }
                 }
             }
@@ -219,7 +219,7 @@ namespace Obsalin
                 App.Debug("FilterPhoneInitial: " + ex.Message, "");
             }
 
-            FilterPhoneInitialInfo.Text = initialInfo + "\uE6FD\uE6F3" + CT.Current.PhoneInitial;
+            FilterPhoneInitialInfo.Text = initialInfo + Module1.SERT("쨼쨲", 1480641042) + CT.Current.PhoneInitial;
         }
         #endregion
 

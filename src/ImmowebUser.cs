@@ -5,7 +5,7 @@ namespace Obsalin
     [SuppressMessage("ReSharper", "InconsistentNaming")]
     public class ImmowebUser
     {
-        public ImmowebUser data { get; set; }
+        public ImmowebUserData data { get; set; }
     }
 
     [SuppressMessage("ReSharper", "InconsistentNaming")]
@@ -27,4 +27,8 @@ namespace Obsalin
         public ImmowebShowroomAddress showroom_address { get; set; }
         public string verification_status { get; set; }
     }
+
+    public class ImmowebUserImages { }
+
+    public class ImmowebShowroomAddress { }
 }
