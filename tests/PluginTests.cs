@@ -51,7 +51,7 @@ namespace Obsalin.Tests
         private static AppSession Run(AppPlugin plugin, int targetLimit)
         {
             Start(plugin, targetLimit);
-            plugin.Start();
+            plugin.Start(); // during the run: must do nothing
             return Pump(plugin.FrmPlugin.Session);
         }
 
