@@ -33,7 +33,7 @@ namespace ImmowebServer
                 {
                     try { Answer(data, listener.GetContext()); }
                     catch (HttpListenerException) { }
-                    catch (ObjectDisposedException) { }
+                    catch (ObjectDisposedException) { break; }
                 }
             }) { IsBackground = true }.Start();
             Console.WriteLine("Serving " + dataFile + " at " + prefix);
